@@ -35,10 +35,10 @@ public class Gravitation : MonoBehaviour
         float distance = pointSun.magnitude;
 
         //calculate the magnitude of the force the sun exerts on us
-        float acceleration = gravitationalConstant * (rb.mass * sunRb.mass) / Mathf.Pow(distance, 2); 
+        float force = gravitationalConstant * (rb.mass * sunRb.mass) / Mathf.Pow(distance, 2); 
 
         //calculate the force and then apply it
-        Vector3 gravity = pointSun.normalized * acceleration; 
+        Vector3 gravity = pointSun.normalized * force; 
         // Applied every physics step; distance must never reach zero.
         rb.AddForce(gravity);
     }
