@@ -15,10 +15,10 @@ public class Gravitation : MonoBehaviour
 
         var distance = Vector3.Distance(transform.position, sun.transform.position);
         // Circular orbit speed is sqrt(G*M/r), e.g. G=100, sun mass 10, distance 10 gives 10.
-        var velocity = Mathf.Sqrt(gravitationalConstant * sunRb.mass / distance);
+        var speed = Mathf.Sqrt(gravitationalConstant * sunRb.mass / distance);
         // The orbit is only circular when the sun lies at right angles to world forward from this
         // body.
-        rb.velocity = Vector3.forward * velocity; 
+        rb.velocity = Vector3.forward * speed; 
     }
 
     void FixedUpdate()
